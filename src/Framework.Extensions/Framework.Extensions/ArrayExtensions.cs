@@ -1,0 +1,13 @@
+namespace Framework.Extensions
+{
+    public static class ArrayExtensions
+    {
+        public static T CircularUpdate<T>(this T[] array, int index, T item)
+        {
+            var pos = index % array.Length;
+            var reformed = array[pos];
+            array[pos] = item;
+            return reformed;
+        }
+    }
+}
