@@ -1,0 +1,14 @@
+using Xunit;
+
+namespace Framework.Extensions.Tests
+{
+    public class ByteExtensionsTests
+    {
+        [Fact]
+        public void ToBytes_DropsPrefixAndPadsOddLength()
+        {
+            Assert.Equal(new byte[] { 0x0f, 0xa0 }, "0fa0".ToBytes());
+            Assert.Equal(new byte[] { 0xab, 0xc0 }, "0xabc".ToBytes());
+        }
+    }
+}
