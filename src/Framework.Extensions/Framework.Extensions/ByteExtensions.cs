@@ -8,7 +8,7 @@ namespace Framework.Extensions
         public static byte[] ToBytes(this string item)
         {
             if (item.StartsWith("0x")) item = item.Substring(2);
-            if (item.Length % 2 != 0) item += "0";
+            if (item.Length % 2 != 0) item = "0" + item;
             return StringToByteArray(item);
         }
 
