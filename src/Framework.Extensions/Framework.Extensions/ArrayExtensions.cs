@@ -5,9 +5,9 @@ namespace Framework.Extensions
         public static T CircularUpdate<T>(this T[] array, int index, T item)
         {
             var pos = index % array.Length;
-            var reformed = array[pos];
+            var previous = array[pos];
             array[pos] = item;
-            return reformed;
+            return previous;
         }
     }
 }

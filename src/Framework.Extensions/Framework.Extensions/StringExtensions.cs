@@ -61,24 +61,24 @@ namespace Framework.Extensions
         {
             defaultCulture = defaultCulture ?? "EN-US";
             cultureName = cultureName.IsNullOrWhiteSpace() || cultureName.Trim().Length < 2 ? defaultCulture : cultureName;
-            CultureInfo cult;
+            CultureInfo culture;
             try
             {
-                cult = new CultureInfo(cultureName);
+                culture = new CultureInfo(cultureName);
             }
             catch
             {
                 cultureName = cultureName.Substring(0, 2);
                 try
                 {
-                    cult = new CultureInfo(cultureName);
+                    culture = new CultureInfo(cultureName);
                 }
                 catch
                 {
-                    cult = new CultureInfo(defaultCulture);
+                    culture = new CultureInfo(defaultCulture);
                 }
             }
-            return cult;
+            return culture;
         }
     }
 }
