@@ -40,8 +40,7 @@ namespace Framework.Extensions
         {
             try
             {
-                T result = (T)item;
-                return result;
+                return (T)item;
             }
             catch
             {
@@ -75,8 +74,7 @@ namespace Framework.Extensions
             Array.Sort(values);
             var count = values.Length;
             var index = count / 2;
-            var result = count % 2 != 0 ? values[index] : ((double)values[index] + (double)values[index - 1]) / 2d;
-            return result;
+            return count % 2 != 0 ? values[index] : ((double)values[index] + values[index - 1]) / 2d;
         }
         /// <summary>
         /// Returns the first item in a group
